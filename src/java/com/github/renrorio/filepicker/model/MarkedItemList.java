@@ -23,8 +23,8 @@ public class MarkedItemList {
     }
 
     public static void addSingleFile(FileListItem item) {
-        ourInstance.clear();
-        ourInstance.put(item.getLocation(), item);
+        clearSelectionList();
+        addSelectedItem(item);
     }
 
     public static String[] getSelectedPaths() {
