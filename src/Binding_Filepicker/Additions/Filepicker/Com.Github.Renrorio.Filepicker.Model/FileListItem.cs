@@ -347,12 +347,9 @@ namespace Com.Github.Renrorio.Filepicker.Model {
 
 			JValue* args = stackalloc JValue [1];
 			args [0] = new JValue (p0);
-			int result;
 			if (GetType () == ThresholdType)
-				result = JNIEnv.CallIntMethod (Handle, id_compareTo_Lcom_github_renrorio_filepicker_model_FileListItem_, args);
-			else
-				result = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compareTo", "(Lcom/github/renrorio/filepicker/model/FileListItem;)I"), args);
-			return result;
+				return JNIEnv.CallIntMethod (Handle, id_compareTo_Lcom_github_renrorio_filepicker_model_FileListItem_, args);
+			return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compareTo", "(Lcom/github/renrorio/filepicker/model/FileListItem;)I"), args);
 		}
 
 		static Delegate cb_compareTo_Ljava_lang_Object_;
@@ -379,12 +376,9 @@ namespace Com.Github.Renrorio.Filepicker.Model {
 
 			JValue* args = stackalloc JValue [1];
 			args [0] = new JValue (p0);
-			int result;
 			if (GetType () == ThresholdType)
-				result = JNIEnv.CallIntMethod (Handle, id_compareTo_Ljava_lang_Object_, args);
-			else
-				result = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compareTo", "(Ljava/lang/Object;)I"), args);
-			return result;
+				return JNIEnv.CallIntMethod (Handle, id_compareTo_Ljava_lang_Object_, args);
+			return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compareTo", "(Ljava/lang/Object;)I"), args);
 		}
 	}
 }
