@@ -1,14 +1,10 @@
 using System;
 using Android.Runtime;
-using System.Collections.Generic;
-using Java.Interop;
-using Java.IO;
 
 namespace Com.Github.Renrorio.Filepicker.Model
 {
 	[global::Android.Runtime.Register ("com/github/renrorio/filepicker/model/DialogProperties", DoNotGenerateAcw=true)]
 	public class DialogProperties : global::Java.Lang.Object {
-#pragma warning disable 0649
 		static IntPtr error_dir_jfieldId;
 
 		[Register ("error_dir")]
@@ -16,8 +12,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 			get {
 				if (error_dir_jfieldId == IntPtr.Zero)
 					error_dir_jfieldId = JNIEnv.GetFieldID (class_ref, "error_dir", "Ljava/io/File;");
-				IntPtr __ret = JNIEnv.GetObjectField (Handle, error_dir_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (JNIEnv.GetObjectField (Handle, error_dir_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (error_dir_jfieldId == IntPtr.Zero)
@@ -30,9 +25,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				}
 			}
 		}
-#pragma warning restore 0649
 
-#pragma warning disable 0649
 		static IntPtr extensions_jfieldId;
 
 		[Register ("extensions")]
@@ -40,8 +33,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 			get {
 				if (extensions_jfieldId == IntPtr.Zero)
 					extensions_jfieldId = JNIEnv.GetFieldID (class_ref, "extensions", "[Ljava/lang/String;");
-				IntPtr __ret = JNIEnv.GetObjectField (Handle, extensions_jfieldId);
-				return JavaArray<string>.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
+				return JavaArray<string>.FromJniHandle (JNIEnv.GetObjectField (Handle, extensions_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (extensions_jfieldId == IntPtr.Zero)
@@ -54,9 +46,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				}
 			}
 		}
-#pragma warning restore 0649
 
-#pragma warning disable 0649
 		static IntPtr offset_jfieldId;
 
 		[Register ("offset")]
@@ -64,8 +54,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 			get {
 				if (offset_jfieldId == IntPtr.Zero)
 					offset_jfieldId = JNIEnv.GetFieldID (class_ref, "offset", "Ljava/io/File;");
-				IntPtr __ret = JNIEnv.GetObjectField (Handle, offset_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (JNIEnv.GetObjectField (Handle, offset_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (offset_jfieldId == IntPtr.Zero)
@@ -78,9 +67,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				}
 			}
 		}
-#pragma warning restore 0649
 
-#pragma warning disable 0649
 		static IntPtr root_jfieldId;
 
 		[Register ("root")]
@@ -88,8 +75,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 			get {
 				if (root_jfieldId == IntPtr.Zero)
 					root_jfieldId = JNIEnv.GetFieldID (class_ref, "root", "Ljava/io/File;");
-				IntPtr __ret = JNIEnv.GetObjectField (Handle, root_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Java.IO.File> (JNIEnv.GetObjectField (Handle, root_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (root_jfieldId == IntPtr.Zero)
@@ -102,9 +88,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				}
 			}
 		}
-#pragma warning restore 0649
 
-#pragma warning disable 0649
 		static IntPtr selection_mode_jfieldId;
 
 		[Register ("selection_mode")]
@@ -120,9 +104,7 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				JNIEnv.SetField (Handle, selection_mode_jfieldId, value);
 			}
 		}
-#pragma warning restore 0649
 
-#pragma warning disable 0649
 		static IntPtr selection_type_jfieldId;
 
 		[Register ("selection_type")]
@@ -138,7 +120,6 @@ namespace Com.Github.Renrorio.Filepicker.Model
 				JNIEnv.SetField (Handle, selection_type_jfieldId, value);
 			}
 		}
-#pragma warning restore 0649
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
@@ -166,23 +147,20 @@ namespace Com.Github.Renrorio.Filepicker.Model
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (GetType () != typeof (DialogProperties)) {
-					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "()V"),
-							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "()V");
-					return;
-				}
-
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			if (GetType () != typeof (DialogProperties)) {
 				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
+				JNIEnv.FinishCreateInstance (Handle, "()V");
+				return;
 			}
+
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 	}
 }
