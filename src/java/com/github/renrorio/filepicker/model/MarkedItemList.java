@@ -4,22 +4,22 @@ import java.util.LinkedHashMap;
 
 /** The entries marked in the picker, keyed by their location, in the order they were marked. */
 public class MarkedItemList {
-    private static final LinkedHashMap<String, FileListItem> ourInstance = new LinkedHashMap<>();
+    private static final LinkedHashMap<String, FileListItem> markedItems = new LinkedHashMap<>();
 
     public static void addSelectedItem(FileListItem item) {
-        ourInstance.put(item.getLocation(), item);
+        markedItems.put(item.getLocation(), item);
     }
 
     public static void removeSelectedItem(String key) {
-        ourInstance.remove(key);
+        markedItems.remove(key);
     }
 
     public static boolean hasItem(String key) {
-        return ourInstance.containsKey(key);
+        return markedItems.containsKey(key);
     }
 
     public static void clearSelectionList() {
-        ourInstance.clear();
+        markedItems.clear();
     }
 
     public static void addSingleFile(FileListItem item) {
@@ -28,10 +28,10 @@ public class MarkedItemList {
     }
 
     public static String[] getSelectedPaths() {
-        return ourInstance.keySet().toArray(new String[0]);
+        return markedItems.keySet().toArray(new String[0]);
     }
 
     public static int getFileCount() {
-        return ourInstance.size();
+        return markedItems.size();
     }
 }
